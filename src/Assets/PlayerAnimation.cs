@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class PlayerAnimation : MonoBehaviour {
+	
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}
