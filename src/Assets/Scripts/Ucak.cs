@@ -21,6 +21,10 @@ public class ucak : MonoBehaviour {
 
 	public float moveSpeed = 10f;
 
+	public int Level;
+	public int LevelScore;
+	public float LevelTime;
+
 	void Start () {
 
 		ActiveShipName = PlayerPrefs.GetString ("Active Ship");
@@ -126,5 +130,26 @@ public class ucak : MonoBehaviour {
 		}
 		
 
+	}
+
+	void OnTriggerEnter (Collider other) {
+		PlayerPrefs.SetInt ("LastPlayedLevel", Level);
+
+		if (other.gameObject.name == "Finish") {
+			PlayerPrefs.SetString ("LastGame_WinOrLose", "Win");
+			PlayerPrefs.SetInt ("LevelScore", LevelScore);
+			if (Time.timeSinceLevelLoad < LevelTime) {
+				PlayerPrefs.SetInt ("ExtraTimeScore", (int)(LevelTime - Time.timeSinceLevelLoad));
+			} else {
+				PlayerPrefs.SetInt ("ExtraTimeScore", 0);
+			}
+			if (PlayerPrefs.GetInt ("LastSubmittedLevel") < Level) {
+				PlayerPrefs.SetInt ("LastSubmittedLevel", Level);
+			}
+		} else {
+			PlayerPrefs.SetString ("LastGame_WinOrLose", "Lose");
+		}
+
+		Application.LoadLevel ("Platform");
 	}
 }
