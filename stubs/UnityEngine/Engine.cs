@@ -43,9 +43,9 @@ namespace UnityEngine
 			foreach (Rigidbody body in Live<Rigidbody> ())
 				body.transform.position += body.velocity * Time.deltaTime;
 			Triggers ();
-			foreach (Touch touch in touches) {
+			foreach (Touch touch in touches.Where (t => t.phase == TouchPhase.Began)) {
 				GUIElement under = Shown ().LastOrDefault (e => e.HitTest (touch.position));
-				if (touch.phase == TouchPhase.Began && under != null)
+				if (under != null)
 					Send (under.gameObject, "OnMouseDown");
 			}
 			foreach (MonoBehaviour script in Live<MonoBehaviour> ())
