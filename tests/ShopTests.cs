@@ -63,6 +63,8 @@ public class ShopTests : Play
 		Assert.Contains ("UserCashText: \"9000\"", shop);
 		Assert.Contains ("Buy_10 [", shop);
 		Assert.Equal ("", PlayerPrefs.GetString ("D-BalanceEnable"));
+		Assert.Equal ("BaZe", PlayerPrefs.GetString ("ActiveShip"));
+		Assert.Equal ("", PlayerPrefs.GetString ("Active Ship"));
 	}
 
 	[Fact]

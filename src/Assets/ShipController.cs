@@ -36,10 +36,10 @@ public class ShipController : MonoBehaviour {
 		}
 		else 
 		{
-			BaZe.SetActive(false);
+			BaZe.SetActive(true);
 			Wizz.SetActive(false);
 			D_Balance.SetActive(false);
-			Buff_Elo.SetActive(true);
+			Buff_Elo.SetActive(false);
 		}
 
 

@@ -93,7 +93,7 @@ namespace UnityEngine
 	}
 }
 
-// Menu_Rotate.cs asks for this namespace and uses nothing of it.
+// MenuRotate.cs asks for this namespace and uses nothing of it.
 namespace UnityEngine.UI
 {
 	static class Empty { }

@@ -184,7 +184,7 @@ public class Controller : MonoBehaviour {
 	
 		for (int i=0; i<Input.touchCount; i++){
 			if(UseButton.HitTest(Input.GetTouch(i).position)) {
-				if (Input.GetTouch(i).phase == TouchPhase.Began){
+				if (Input.GetTouch(i).phase == TouchPhase.Began && PlayerPrefs.GetString(ActiveShip.name + "Enable") == "True"){
 					
 					PlayerPrefs.SetString("Active Ship", ActiveShip.name);
 				}
@@ -235,7 +235,7 @@ public class Controller : MonoBehaviour {
 			}
 
 			foreach (Touch touch in Input.touches){
-				if (Equip.HitTest(touch.position) && touch.phase == TouchPhase.Ended){
+				if (Equip.enabled && Equip.HitTest(touch.position) && touch.phase == TouchPhase.Ended){
 					PlayerPrefs.SetString("ActiveShip","Wizz");
 					PlayerPrefs.SetString("Active Ship", ActiveShip.name);
 				}
@@ -299,7 +299,7 @@ public class Controller : MonoBehaviour {
 			}
 
 			foreach (Touch touch in Input.touches){
-				if (Equip.HitTest(touch.position) && touch.phase == TouchPhase.Ended){
+				if (Equip.enabled && Equip.HitTest(touch.position) && touch.phase == TouchPhase.Ended){
 					PlayerPrefs.SetString("ActiveShip","D-Balance");
 					PlayerPrefs.SetString("Active Ship", ActiveShip.name);
 				}
@@ -422,7 +422,7 @@ public class Controller : MonoBehaviour {
 			}
 
 			foreach (Touch touch in Input.touches){
-				if (Equip.HitTest(touch.position) && touch.phase == TouchPhase.Ended){
+				if (Equip.enabled && Equip.HitTest(touch.position) && touch.phase == TouchPhase.Ended){
 					PlayerPrefs.SetString("ActiveShip","Buff-Elo");
 					PlayerPrefs.SetString("Active Ship", ActiveShip.name);
 				}
