@@ -73,9 +73,9 @@ public class Controller : MonoBehaviour {
 		other.transform.localScale = Vector3.zero;
 		other.fontSize = Screen.width / 30;
 		if (other.name == "Speed") {
-			other.guiText.pixelOffset =new Vector2(Screen.width * 0.65f,Screen.height * 0.25f);
+			other.pixelOffset =new Vector2(Screen.width * 0.65f,Screen.height * 0.25f);
 		} else {
-			other.guiText.pixelOffset = new Vector2(Screen.width * 0.65f,Screen.height * 0.10f);
+			other.pixelOffset = new Vector2(Screen.width * 0.65f,Screen.height * 0.10f);
 		}
 	}
 

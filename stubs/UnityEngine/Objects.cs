@@ -58,7 +58,6 @@ namespace UnityEngine
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public GUIText guiText { get { return gameObject.components.OfType<GUIText> ().FirstOrDefault (); } }
 	}
 
 	public class Transform : Component
