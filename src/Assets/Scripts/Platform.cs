@@ -37,18 +37,15 @@ public class Platform : MonoBehaviour {
 			Effect_Win.SetActive (true);
 			NextLevel.enabled = true;
 
-			int TimeScore1 = PlayerPrefs.GetInt ("ExtraTimeScore");
-			int TimeScore2 = PlayerPrefs.GetInt ("ExtraTimeScore") * 100;
-			int TotalMyScore = TimeScore2 + PlayerPrefs.GetInt ("LevelScore");
+			int SecondsLeft = PlayerPrefs.GetInt ("ExtraTimeScore");
+			int TimePoints = SecondsLeft * 100;
+			int TotalMyScore = TimePoints + PlayerPrefs.GetInt ("LevelScore");
 
-			TimeScore.text = "Time Score: " + TimeScore1.ToString() + "x100= " + TimeScore2.ToString();
+			TimeScore.text = "Time Score: " + SecondsLeft.ToString() + "x100= " + TimePoints.ToString();
 			LevelScore.text = "Level Score: " + PlayerPrefs.GetInt ("LevelScore").ToString();
 			TotalScore.text = "Total Score: " + TotalMyScore.ToString();
 
-			int UserCash1 = PlayerPrefs.GetInt("UserCash");
-			int UserCash2 = TotalMyScore + UserCash1;
-			 
-			PlayerPrefs.SetInt("UserCash", UserCash2);
+			PlayerPrefs.SetInt("UserCash", TotalMyScore + PlayerPrefs.GetInt("UserCash"));
 		} else if (PlayerPrefs.GetString ("LastGame_WinOrLose") == "Lose") {
 			Effect_Lose.SetActive (true);
 			TotalScore.text = "Total Score: 0";
